@@ -1,5 +1,6 @@
 // Stand-in for the Microsoft Fakes runtime: the base classes of the generated shims.
 using System;
+using System.Runtime.Serialization;
 
 namespace Microsoft.QualityTools.Testing.Fakes.Shims
 {
@@ -19,12 +20,17 @@ namespace Microsoft.QualityTools.Testing.Fakes.Shims
     public abstract class ShimBase<T> : ShimBase
         where T : class
     {
+        /// <summary>
+        /// Shims a new <typeparamref name="T"/>, made without running its constructor.
+        /// </summary>
         protected ShimBase()
-            : base(typeof(T))
+            : this((T)FormatterServices.GetUninitializedObject(typeof(T)))
         {
-            throw new NotSupportedException();
         }
 
+        /// <summary>
+        /// Shims <paramref name="instance"/>.
+        /// </summary>
         protected ShimBase(T instance)
             : base(typeof(T))
         {

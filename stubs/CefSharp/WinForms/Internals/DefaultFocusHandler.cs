@@ -1,4 +1,6 @@
 // Stand-in for CefSharp: the focus handler that joins the renderer's focus to Windows Forms.
+using System.Runtime.CompilerServices;
+
 namespace CefSharp.WinForms.Internals
 {
     /// <summary>
@@ -8,6 +10,9 @@ namespace CefSharp.WinForms.Internals
     {
         private readonly ChromiumWebBrowser browser;
 
+        // Mono's JIT inlines this small constructor into its callers, which would bypass a
+        // shim of it (ShimDefaultFocusHandler.ConstructorChromiumWebBrowser).
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public DefaultFocusHandler(ChromiumWebBrowser browser)
         {
             this.browser = browser;

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using CefSharp;
 using CefSharp.WinForms;
 using CefSharp.WinForms.Fakes;
+using CefSharp.WinForms.Internals;
 using CefSharp.WinForms.Internals.Fakes;
 using Microsoft.QualityTools.Testing.Fakes.Stubs;
 using Xunit;
@@ -141,7 +142,7 @@ namespace MJS4x86.Tests
         }
 
         [Fact]
-        public void CallBaseOnTakeFocusMovesFocusBetweenControlsOfTheForm()
+        public void CallBaseMovesFocusBetweenControlsOfTheForm()
         {
             using (var form = new Form())
             {
@@ -155,8 +156,13 @@ namespace MJS4x86.Tests
 
                 handler.OnTakeFocus(true);
                 Assert.Same(box, form.ActiveControl);
+                Assert.True(box.IsActiveControl());
                 handler.OnTakeFocus(false);
                 Assert.Same(browser, form.ActiveControl);
+
+                form.ActiveControl = box;
+                handler.OnGotFocus();
+                Assert.True(browser.IsActiveControl());
             }
         }
 

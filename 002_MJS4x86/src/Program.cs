@@ -54,6 +54,8 @@ namespace MJS4x86
                     MessageBox.Show("该程序已经启动", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
+            // Keeps the mutex from being collected, and so its name held, until this copy ends.
+            GC.KeepAlive(mutex);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace MJS4x86
             // The mutex is named after Application.ProductName, so any copy with the same product
             // name counts as already running; singleton is true only when this call created and
             // now owns it.
-            System.Threading.Mutex mutex = new System.Threading.Mutex(true, Application.ProductName, out singleton);
+            Mutex mutex = new Mutex(true, Application.ProductName, out singleton);
             if (singleton)
             {
                 Ping pingSender = new Ping();
@@ -49,10 +49,7 @@ namespace MJS4x86
             }
             else
             {
-
-                {
-                    MessageBox.Show("该程序已经启动", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                }
+                MessageBox.Show("该程序已经启动", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             // Keeps the mutex from being collected, and so its name held, until this copy ends.
             GC.KeepAlive(mutex);

@@ -45,8 +45,7 @@ namespace CefSharp.WinForms.Fakes
                 // With no test delegate, the result comes from the configured instance behavior.
                 // The string names the interface member so the behavior can tell which call it is
                 // answering.
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                return instanceBehavior.Result<StubIWinFormsWebBrowser, string>(this, "CefSharp.IWebBrowser.get_Address");
+                return ((IStub)this).InstanceBehavior.Result<StubIWinFormsWebBrowser, string>(this, "CefSharp.IWebBrowser.get_Address");
             }
         }
 
@@ -113,8 +112,7 @@ namespace CefSharp.WinForms.Fakes
                 {
                     return func();
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                return instanceBehavior.Result<StubIWinFormsWebBrowser, IDialogHandler>(this, "CefSharp.IWebBrowser.get_DialogHandler");
+                return ((IStub)this).InstanceBehavior.Result<StubIWinFormsWebBrowser, IDialogHandler>(this, "CefSharp.IWebBrowser.get_DialogHandler");
             }
             [DebuggerNonUserCode]
             set
@@ -141,10 +139,9 @@ namespace CefSharp.WinForms.Fakes
                     func(value);
                     return;
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
                 // A void result still goes through the behavior, so a behavior that rejects unset
                 // calls can report this setter.
-                instanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.set_DialogHandler");
+                ((IStub)this).InstanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.set_DialogHandler");
             }
         }
 
@@ -171,8 +168,7 @@ namespace CefSharp.WinForms.Fakes
                 {
                     return func();
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                return instanceBehavior.Result<StubIWinFormsWebBrowser, IDisplayHandler>(this, "CefSharp.IWebBrowser.get_DisplayHandler");
+                return ((IStub)this).InstanceBehavior.Result<StubIWinFormsWebBrowser, IDisplayHandler>(this, "CefSharp.IWebBrowser.get_DisplayHandler");
             }
             [DebuggerNonUserCode]
             set
@@ -192,8 +188,7 @@ namespace CefSharp.WinForms.Fakes
                     func(value);
                     return;
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                instanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.set_DisplayHandler");
+                ((IStub)this).InstanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.set_DisplayHandler");
             }
         }
 
@@ -220,8 +215,7 @@ namespace CefSharp.WinForms.Fakes
                 {
                     return func();
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                return instanceBehavior.Result<StubIWinFormsWebBrowser, IDownloadHandler>(this, "CefSharp.IWebBrowser.get_DownloadHandler");
+                return ((IStub)this).InstanceBehavior.Result<StubIWinFormsWebBrowser, IDownloadHandler>(this, "CefSharp.IWebBrowser.get_DownloadHandler");
             }
             [DebuggerNonUserCode]
             set
@@ -241,8 +235,7 @@ namespace CefSharp.WinForms.Fakes
                     func(value);
                     return;
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                instanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.set_DownloadHandler");
+                ((IStub)this).InstanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.set_DownloadHandler");
             }
         }
 
@@ -269,8 +262,7 @@ namespace CefSharp.WinForms.Fakes
                 {
                     return func();
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                return instanceBehavior.Result<StubIWinFormsWebBrowser, IDragHandler>(this, "CefSharp.IWebBrowser.get_DragHandler");
+                return ((IStub)this).InstanceBehavior.Result<StubIWinFormsWebBrowser, IDragHandler>(this, "CefSharp.IWebBrowser.get_DragHandler");
             }
             [DebuggerNonUserCode]
             set
@@ -290,8 +282,7 @@ namespace CefSharp.WinForms.Fakes
                     func(value);
                     return;
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                instanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.set_DragHandler");
+                ((IStub)this).InstanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.set_DragHandler");
             }
         }
 
@@ -318,8 +309,7 @@ namespace CefSharp.WinForms.Fakes
                 {
                     return func();
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                return instanceBehavior.Result<StubIWinFormsWebBrowser, IFocusHandler>(this, "CefSharp.IWebBrowser.get_FocusHandler");
+                return ((IStub)this).InstanceBehavior.Result<StubIWinFormsWebBrowser, IFocusHandler>(this, "CefSharp.IWebBrowser.get_FocusHandler");
             }
             [DebuggerNonUserCode]
             set
@@ -339,8 +329,7 @@ namespace CefSharp.WinForms.Fakes
                     func(value);
                     return;
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                instanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.set_FocusHandler");
+                ((IStub)this).InstanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.set_FocusHandler");
             }
         }
 
@@ -403,8 +392,7 @@ namespace CefSharp.WinForms.Fakes
                 {
                     return func();
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                return instanceBehavior.Result<StubIWinFormsWebBrowser, IGeolocationHandler>(this, "CefSharp.IWebBrowser.get_GeolocationHandler");
+                return ((IStub)this).InstanceBehavior.Result<StubIWinFormsWebBrowser, IGeolocationHandler>(this, "CefSharp.IWebBrowser.get_GeolocationHandler");
             }
             [DebuggerNonUserCode]
             set
@@ -424,8 +412,7 @@ namespace CefSharp.WinForms.Fakes
                     func(value);
                     return;
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                instanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.set_GeolocationHandler");
+                ((IStub)this).InstanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.set_GeolocationHandler");
             }
         }
 
@@ -451,8 +438,7 @@ namespace CefSharp.WinForms.Fakes
                 {
                     return func();
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                return instanceBehavior.Result<StubIWinFormsWebBrowser, bool>(this, "CefSharp.IWebBrowser.get_IsBrowserInitialized");
+                return ((IStub)this).InstanceBehavior.Result<StubIWinFormsWebBrowser, bool>(this, "CefSharp.IWebBrowser.get_IsBrowserInitialized");
             }
         }
 
@@ -478,8 +464,7 @@ namespace CefSharp.WinForms.Fakes
                 {
                     return func();
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                return instanceBehavior.Result<StubIWinFormsWebBrowser, bool>(this, "CefSharp.IWebBrowser.get_IsLoading");
+                return ((IStub)this).InstanceBehavior.Result<StubIWinFormsWebBrowser, bool>(this, "CefSharp.IWebBrowser.get_IsLoading");
             }
         }
 
@@ -506,8 +491,7 @@ namespace CefSharp.WinForms.Fakes
                 {
                     return func();
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                return instanceBehavior.Result<StubIWinFormsWebBrowser, IJsDialogHandler>(this, "CefSharp.IWebBrowser.get_JsDialogHandler");
+                return ((IStub)this).InstanceBehavior.Result<StubIWinFormsWebBrowser, IJsDialogHandler>(this, "CefSharp.IWebBrowser.get_JsDialogHandler");
             }
             [DebuggerNonUserCode]
             set
@@ -527,8 +511,7 @@ namespace CefSharp.WinForms.Fakes
                     func(value);
                     return;
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                instanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.set_JsDialogHandler");
+                ((IStub)this).InstanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.set_JsDialogHandler");
             }
         }
 
@@ -555,8 +538,7 @@ namespace CefSharp.WinForms.Fakes
                 {
                     return func();
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                return instanceBehavior.Result<StubIWinFormsWebBrowser, IKeyboardHandler>(this, "CefSharp.IWebBrowser.get_KeyboardHandler");
+                return ((IStub)this).InstanceBehavior.Result<StubIWinFormsWebBrowser, IKeyboardHandler>(this, "CefSharp.IWebBrowser.get_KeyboardHandler");
             }
             [DebuggerNonUserCode]
             set
@@ -576,8 +558,7 @@ namespace CefSharp.WinForms.Fakes
                     func(value);
                     return;
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                instanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.set_KeyboardHandler");
+                ((IStub)this).InstanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.set_KeyboardHandler");
             }
         }
 
@@ -604,8 +585,7 @@ namespace CefSharp.WinForms.Fakes
                 {
                     return func();
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                return instanceBehavior.Result<StubIWinFormsWebBrowser, ILifeSpanHandler>(this, "CefSharp.IWebBrowser.get_LifeSpanHandler");
+                return ((IStub)this).InstanceBehavior.Result<StubIWinFormsWebBrowser, ILifeSpanHandler>(this, "CefSharp.IWebBrowser.get_LifeSpanHandler");
             }
             [DebuggerNonUserCode]
             set
@@ -625,8 +605,7 @@ namespace CefSharp.WinForms.Fakes
                     func(value);
                     return;
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                instanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.set_LifeSpanHandler");
+                ((IStub)this).InstanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.set_LifeSpanHandler");
             }
         }
 
@@ -671,8 +650,7 @@ namespace CefSharp.WinForms.Fakes
                 {
                     return func();
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                return instanceBehavior.Result<StubIWinFormsWebBrowser, ILoadHandler>(this, "CefSharp.IWebBrowser.get_LoadHandler");
+                return ((IStub)this).InstanceBehavior.Result<StubIWinFormsWebBrowser, ILoadHandler>(this, "CefSharp.IWebBrowser.get_LoadHandler");
             }
             [DebuggerNonUserCode]
             set
@@ -692,8 +670,7 @@ namespace CefSharp.WinForms.Fakes
                     func(value);
                     return;
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                instanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.set_LoadHandler");
+                ((IStub)this).InstanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.set_LoadHandler");
             }
         }
 
@@ -738,8 +715,7 @@ namespace CefSharp.WinForms.Fakes
                 {
                     return func();
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                return instanceBehavior.Result<StubIWinFormsWebBrowser, IContextMenuHandler>(this, "CefSharp.IWebBrowser.get_MenuHandler");
+                return ((IStub)this).InstanceBehavior.Result<StubIWinFormsWebBrowser, IContextMenuHandler>(this, "CefSharp.IWebBrowser.get_MenuHandler");
             }
             [DebuggerNonUserCode]
             set
@@ -759,8 +735,7 @@ namespace CefSharp.WinForms.Fakes
                     func(value);
                     return;
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                instanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.set_MenuHandler");
+                ((IStub)this).InstanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.set_MenuHandler");
             }
         }
 
@@ -787,8 +762,7 @@ namespace CefSharp.WinForms.Fakes
                 {
                     return func();
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                return instanceBehavior.Result<StubIWinFormsWebBrowser, IRequestHandler>(this, "CefSharp.IWebBrowser.get_RequestHandler");
+                return ((IStub)this).InstanceBehavior.Result<StubIWinFormsWebBrowser, IRequestHandler>(this, "CefSharp.IWebBrowser.get_RequestHandler");
             }
             [DebuggerNonUserCode]
             set
@@ -808,8 +782,7 @@ namespace CefSharp.WinForms.Fakes
                     func(value);
                     return;
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                instanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.set_RequestHandler");
+                ((IStub)this).InstanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.set_RequestHandler");
             }
         }
 
@@ -836,8 +809,7 @@ namespace CefSharp.WinForms.Fakes
                 {
                     return func();
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                return instanceBehavior.Result<StubIWinFormsWebBrowser, IResourceHandlerFactory>(this, "CefSharp.IWebBrowser.get_ResourceHandlerFactory");
+                return ((IStub)this).InstanceBehavior.Result<StubIWinFormsWebBrowser, IResourceHandlerFactory>(this, "CefSharp.IWebBrowser.get_ResourceHandlerFactory");
             }
             [DebuggerNonUserCode]
             set
@@ -857,8 +829,7 @@ namespace CefSharp.WinForms.Fakes
                     func(value);
                     return;
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                instanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.set_ResourceHandlerFactory");
+                ((IStub)this).InstanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.set_ResourceHandlerFactory");
             }
         }
 
@@ -918,8 +889,7 @@ namespace CefSharp.WinForms.Fakes
                 {
                     return func();
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                return instanceBehavior.Result<StubIWinFormsWebBrowser, string>(this, "CefSharp.IWebBrowser.get_TooltipText");
+                return ((IStub)this).InstanceBehavior.Result<StubIWinFormsWebBrowser, string>(this, "CefSharp.IWebBrowser.get_TooltipText");
             }
         }
 
@@ -945,8 +915,7 @@ namespace CefSharp.WinForms.Fakes
                 dispose();
                 return;
             }
-            IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-            instanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "System.IDisposable.Dispose");
+            ((IStub)this).InstanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "System.IDisposable.Dispose");
         }
 
         /// <summary>
@@ -981,8 +950,7 @@ namespace CefSharp.WinForms.Fakes
                 {
                     return func();
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                return instanceBehavior.Result<StubIWinFormsWebBrowser, bool>(this, "CefSharp.IWebBrowser.get_CanGoBack");
+                return ((IStub)this).InstanceBehavior.Result<StubIWinFormsWebBrowser, bool>(this, "CefSharp.IWebBrowser.get_CanGoBack");
             }
         }
 
@@ -1011,8 +979,7 @@ namespace CefSharp.WinForms.Fakes
                 {
                     return func();
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                return instanceBehavior.Result<StubIWinFormsWebBrowser, bool>(this, "CefSharp.IWebBrowser.get_CanGoForward");
+                return ((IStub)this).InstanceBehavior.Result<StubIWinFormsWebBrowser, bool>(this, "CefSharp.IWebBrowser.get_CanGoForward");
             }
         }
 
@@ -1042,8 +1009,7 @@ namespace CefSharp.WinForms.Fakes
                 {
                     return func();
                 }
-                IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-                return instanceBehavior.Result<StubIWinFormsWebBrowser, bool>(this, "CefSharp.IWebBrowser.get_CanReload");
+                return ((IStub)this).InstanceBehavior.Result<StubIWinFormsWebBrowser, bool>(this, "CefSharp.IWebBrowser.get_CanReload");
             }
         }
 
@@ -1070,8 +1036,7 @@ namespace CefSharp.WinForms.Fakes
             {
                 return focus();
             }
-            IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-            return instanceBehavior.Result<StubIWinFormsWebBrowser, bool>(this, "CefSharp.IWebBrowser.Focus");
+            return ((IStub)this).InstanceBehavior.Result<StubIWinFormsWebBrowser, bool>(this, "CefSharp.IWebBrowser.Focus");
         }
 
         /// <summary>
@@ -1095,8 +1060,7 @@ namespace CefSharp.WinForms.Fakes
             {
                 return getBrowser();
             }
-            IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-            return instanceBehavior.Result<StubIWinFormsWebBrowser, IBrowser>(this, "CefSharp.IWebBrowser.GetBrowser");
+            return ((IStub)this).InstanceBehavior.Result<StubIWinFormsWebBrowser, IBrowser>(this, "CefSharp.IWebBrowser.GetBrowser");
         }
 
         /// <summary>
@@ -1125,8 +1089,7 @@ namespace CefSharp.WinForms.Fakes
                 loadString(url);
                 return;
             }
-            IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-            instanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.Load");
+            ((IStub)this).InstanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.Load");
         }
 
         /// <summary>
@@ -1153,8 +1116,7 @@ namespace CefSharp.WinForms.Fakes
                 registerAsyncJsObjectStringObjectBoolean(name, objectToBind, camelCaseJavascriptNames);
                 return;
             }
-            IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-            instanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.RegisterAsyncJsObject");
+            ((IStub)this).InstanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.RegisterAsyncJsObject");
         }
 
         /// <summary>
@@ -1181,8 +1143,7 @@ namespace CefSharp.WinForms.Fakes
                 registerJsObjectStringObjectBoolean(name, objectToBind, camelCaseJavascriptNames);
                 return;
             }
-            IStubBehavior instanceBehavior = ((IStub)this).InstanceBehavior;
-            instanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.RegisterJsObject");
+            ((IStub)this).InstanceBehavior.VoidResult<StubIWinFormsWebBrowser>(this, "CefSharp.IWebBrowser.RegisterJsObject");
         }
 
         /// <summary>
